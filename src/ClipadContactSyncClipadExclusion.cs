@@ -1,0 +1,70 @@
+using System;
+
+using PELDEBEX.ServerCluster.Common;
+using PELDEBEX.ServerCluster.Object;
+
+using FloSyncExclusion = PELDEBEX.ServerCluster.Common.ClipadSyncExclusion;
+
+namespace PELDEBEX.ServerCluster.Entity
+{
+	/// <summary>
+	/// Stored exclusion record on the ClipadSyncExclusion base. Id is both the primary key and an
+	/// identity column, so storage supplies it and a value set before insert is not what is kept.
+	/// </summary>
+	[Serializable]
+	[ItemAttribute("ClipadContactSyncClipadExclusion")]
+
+	public class ClipadContactSyncClipadExclusion : FloSyncExclusion, IObjectBase
+	{
+		private Guid m_id;
+		private Guid m_userId;
+		private int m_version;
+		private DateTime m_timestamp;
+		private bool m_removed;
+
+		[FieldAttribute("Id", IsPrimary=true, IsIdentity=true)]
+		public Guid Id
+		{
+			get { return m_id; }
+			set { m_id = value; }
+		}
+
+		[FieldAttribute("UserId")]
+		public Guid UserId
+		{
+			get { return m_userId; }
+			set { m_userId = value; }
+		}
+
+		/// <summary>
+		/// Version, Timestamp and IsRemoved are virtual so derived types can override them; they
+		/// map to the Version, Timestamp and IsRemoved columns.
+		/// </summary>
+		[FieldAttribute("Version")]
+		public virtual int Version
+		{
+			get { return m_version; }
+			set { m_version = value; }
+		}
+
+		[FieldAttribute("Timestamp")]
+		public virtual DateTime Timestamp
+		{
+			get { return m_timestamp; }
+			set { m_timestamp = value; }
+		}
+
+		[FieldAttribute("IsRemoved")]
+		public virtual bool IsRemoved
+		{
+			get { return m_removed; }
+			set { m_removed = value; }
+		}
+
+		public ClipadContactSyncClipadExclusion()
+			: base()
+		{
+		}
+
+    }
+}
