@@ -5,6 +5,8 @@ using PELDEBEX.Utils.Common;
 
 // ReSharper disable once CheckNamespace
 namespace PELDEBEX.ServerCluster.Entity {
+    using Object = System.Object;
+
     [Serializable]
     [Item( "Category")]
     [DataContract]

@@ -7,6 +7,8 @@ using PELDEBEX.Utils.Common;
 
 // ReSharper disable once CheckNamespace
 namespace PELDEBEX.ServerCluster.Entity {
+    using Object = System.Object;
+
     /// <summary>
     /// Unlike Category, Company has no custom binary form, so its serialisation relies on the data
     /// contract and storage field mappings alone.

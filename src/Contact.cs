@@ -4,10 +4,10 @@ using System.Runtime.Serialization;
 
 using PELDEBEX.ServerCluster.Object;
 
-using Utils = PELDEBEX.Utils.Common;
-
 namespace PELDEBEX.ServerCluster.Entity
 {
+	using Utils = PELDEBEX.Utils.Common;
+
 	/// <summary>
 	/// Contact record that is stored through the Field attributes and serialized through
 	/// DataMember. A new property needs both attributes to be stored and to travel over the wire.

@@ -4,12 +4,21 @@ using PELDEBEX.ServerCluster.Common;
 
 namespace PELDEBEX.ServerCluster.Entity
 {
+	using Object = System.Object;
+
 	[Serializable]
 	[Item("UserSignature")]
     public partial class UserSignature : ObjectBase<UserSignature>
     {
         private string m_file;
         private bool m_isFileChanged;
+
+        public UserSignature(Guid id, string name, string file)
+        {
+            Id = id;
+            SignatureName = name;
+            File = file;
+        }
 
         public UserSignature(string name, string file, bool isDefault)
             :this(Guid.Empty, name, file)

@@ -43,7 +43,7 @@ namespace PELDEBEX.ServerCluster.Entity
 
 		private bool m_isDisabled = false;
 
-		private ItemPanel m_allowItemPanels = ItemPanel.None;
+		private ItemPanel m_allowItemPanels = ItemPanel.Summary;
 
 		private bool m_allowEditStatus = false;
 

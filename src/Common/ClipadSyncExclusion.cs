@@ -1,0 +1,9 @@
+using System;
+
+namespace PELDEBEX.ServerCluster.Common
+{
+    [Serializable]
+    public abstract class ClipadSyncExclusion
+    {
+    }
+}

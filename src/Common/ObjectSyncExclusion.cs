@@ -1,0 +1,10 @@
+using System;
+
+namespace PELDEBEX.ServerCluster.Common
+{
+    [Serializable]
+    public abstract class ObjectSyncExclusion
+    {
+        public Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PELDEBEX.ServerCluster.Common
+{
+    public enum SyncSourceType
+    {
+        Outlook,
+        Google,
+        Clipad
+    }
+}

@@ -1,0 +1,8 @@
+namespace PELDEBEX.ServerCluster.Object
+{
+    public enum DBIndexUpdateMethod
+    {
+        None = 0,
+        PartialRelated
+    }
+}

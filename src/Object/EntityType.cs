@@ -1,0 +1,10 @@
+namespace PELDEBEX.ServerCluster.Object
+{
+    public enum EntityType
+    {
+        None = 0,
+        User,
+        Category,
+        Project
+    }
+}

@@ -1,0 +1,9 @@
+namespace PELDEBEX.ServerCluster.Object
+{
+    public interface ICustomBinarySerializable
+    {
+        void WriteDataTo(CustomBinaryWriter writer);
+
+        void SetDataFrom(CustomBinaryReader reader);
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELDEBEX.ServerCluster.Object
+{
+    public interface IOwnerEntity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PELDEBEX.ServerCluster.Object
+{
+    [Serializable]
+    public abstract class NotifiableObject
+    {
+    }
+}
