@@ -86,7 +86,6 @@ namespace PELDEBEX.ServerCluster.Entity
         /// Derived only from ContactSystemId, so it has no setter and no Field mapping; an empty
         /// Guid means a normal contact, any other value a system contact.
         /// </summary>
-        [DataMember]
         public UserEntityType UserEntityType
         {
             get

@@ -49,7 +49,7 @@ namespace PELDEBEX.ServerCluster.Entity
                 m_allowedTabs |= tab;
         }
 
-        private void FromInt(int intTabs)
+        public void FromInt(int intTabs)
         {
             // Any int is accepted as is, including bits with no named tab.
             m_allowedTabs = TabsEnum.Summary;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace PELDEBEX.ServerCluster.Common
 {
@@ -12,11 +11,6 @@ namespace PELDEBEX.ServerCluster.Common
         {
             get { return m_googleId; }
             set { m_googleId = value; }
-        }
-
-        protected virtual IList<string> GetAdditionalKeys()
-        {
-            return new List<string>();
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace PELDEBEX.ServerCluster.Common
 {
@@ -26,11 +25,6 @@ namespace PELDEBEX.ServerCluster.Common
         {
             get { return m_outlookStoreId; }
             set { m_outlookStoreId = value; }
-        }
-
-        protected virtual IList<string> GetAdditionalKeys()
-        {
-            return new List<string>();
         }
     }
 }

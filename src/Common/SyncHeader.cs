@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace PELDEBEX.ServerCluster.Common
 {
@@ -36,6 +37,19 @@ namespace PELDEBEX.ServerCluster.Common
         {
             get { return m_isDeleted; }
             set { m_isDeleted = value; }
+        }
+
+        /// <summary>
+        /// The keys, beside Id, by which the sync layer matches this item on the other side.
+        /// </summary>
+        public IList<string> AdditionalKeys
+        {
+            get { return GetAdditionalKeys(); }
+        }
+
+        protected virtual IList<string> GetAdditionalKeys()
+        {
+            return new List<string>();
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace PELDEBEX.ServerCluster.Object
 
         public override bool Equals(object obj)
         {
-            return obj != null && obj.GetType() == GetType() && Equals((EntityBase)obj);
+            return Equals(obj as EntityBase);
         }
 
         public override int GetHashCode()

@@ -15,7 +15,7 @@ namespace PELDEBEX.ServerCluster.Object
 
         public bool Equals(GuidIdSyncHeader other)
         {
-            return !ReferenceEquals(other, null) && Id == other.Id;
+            return !ReferenceEquals(other, null) && other.GetType() == GetType() && Id == other.Id;
         }
 
         public override int GetHashCode()

@@ -41,11 +41,12 @@ namespace PELDEBEX.ServerCluster.Object
         }
 
         /// <summary>
-        /// False for a null other, so derived Equals methods may read other's fields after this.
+        /// False for a null other or one of another type, so derived Equals methods may read
+        /// other's fields after this.
         /// </summary>
         public bool Equals(ObjectBase other)
         {
-            if (ReferenceEquals(other, null))
+            if (ReferenceEquals(other, null) || other.GetType() != GetType())
             {
                 return false;
             }
@@ -56,7 +57,7 @@ namespace PELDEBEX.ServerCluster.Object
 
         public override bool Equals(object obj)
         {
-            return obj != null && obj.GetType() == GetType() && Equals((ObjectBase)obj);
+            return Equals(obj as ObjectBase);
         }
 
         public override int GetHashCode()

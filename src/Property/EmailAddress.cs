@@ -70,7 +70,7 @@ namespace PELDEBEX.ServerCluster.Property
 
         public override bool Equals(object obj)
         {
-            return obj != null && obj.GetType() == GetType() && Equals((EmailAddress)obj);
+            return Equals(obj as EmailAddress);
         }
 
         public override int GetHashCode()
