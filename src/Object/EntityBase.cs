@@ -15,18 +15,21 @@ namespace PELDEBEX.ServerCluster.Object
         private DateTime m_createdOn;
         private DateTime m_modifiedOn;
 
+        [Field("OwnerId")]
         public Guid OwnerId
         {
             get { return m_ownerId; }
             set { m_ownerId = value; }
         }
 
+        [Field("CreatedOn")]
         public DateTime CreatedOn
         {
             get { return m_createdOn; }
             set { m_createdOn = value; }
         }
 
+        [Field("ModifiedOn")]
         public DateTime ModifiedOn
         {
             get { return m_modifiedOn; }

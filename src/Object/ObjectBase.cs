@@ -16,24 +16,28 @@ namespace PELDEBEX.ServerCluster.Object
         private DateTime m_timestamp;
         private bool m_isRemoved;
 
+        [Field("Id", IsPrimary = true)]
         public Guid Id
         {
             get { return m_id; }
             set { m_id = value; }
         }
 
+        [Field("Version")]
         public int Version
         {
             get { return m_version; }
             set { m_version = value; }
         }
 
+        [Field("Timestamp")]
         public DateTime Timestamp
         {
             get { return m_timestamp; }
             set { m_timestamp = value; }
         }
 
+        [Field("IsRemoved")]
         public bool IsRemoved
         {
             get { return m_isRemoved; }
