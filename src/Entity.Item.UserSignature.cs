@@ -23,6 +23,7 @@ namespace PELDEBEX.ServerCluster.Entity
         public UserSignature(string name, string file, bool isDefault)
             :this(Guid.Empty, name, file)
         {
+            IsDefault = isDefault;
         }
 
         public UserSignature(string name, string file)
@@ -47,6 +48,8 @@ namespace PELDEBEX.ServerCluster.Entity
 
 		[Field("CVuserId")]
 		public Guid UserId { get; set; }
+
+        public bool IsDefault { get; set; }
         
         /// <summary>
         /// Marks that File must be stored again on save.
@@ -102,9 +105,8 @@ namespace PELDEBEX.ServerCluster.Entity
 
         public override int GetHashCode()
 		{
-			// Combines Id and File, so changing File changes the hash while the object stays in a
-			// hash set or dictionary.
-			return string.Format("{0}#{1}", Id, File).GetHashCode();
+			// Id alone, as in Equals.
+			return Id.GetHashCode();
 		}
     }
 }

@@ -23,11 +23,15 @@ namespace PELDEBEX.ServerCluster.Entity.Tests
             UserSignature withDefault = new UserSignature("Home", "home.htm", true);
             Assert.Equal("Home", withDefault.SignatureName);
             Assert.Equal("home.htm", withDefault.File);
+            Assert.True(withDefault.IsDefault);
+            Assert.False(unsaved.IsDefault);
             Assert.Null(new UserSignature().SignatureName);
 
             Assert.True(signature == new UserSignature(id, "Other", "other.htm"));
             Assert.True(signature.Equals(new UserSignature(id, "Other", "other.htm")));
             Assert.Equal(signature.GetHashCode(), new UserSignature(id, "Work", "work.htm").GetHashCode());
+            Assert.Equal(signature.GetHashCode(), new UserSignature(id, "Other", "other.htm").GetHashCode());
+            Assert.Contains(new UserSignature(id, "Other", "other.htm"), new HashSet<UserSignature> { signature });
             Assert.True(unsaved == withDefault);
             Assert.False(signature == unsaved);
             Assert.False(signature == null);
