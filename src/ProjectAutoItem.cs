@@ -29,8 +29,10 @@ namespace PELDEBEX.ServerCluster.Entity
         {
             get
             {
-                // Enum.Parse throws when the stored text is null or names no ItemType member;
-                // renaming a member breaks rows already stored.
+                // Empty text, as on a new item, reads as the first member. Enum.Parse throws when
+                // the text names no ItemType member; renaming a member breaks rows already stored.
+                if (string.IsNullOrEmpty(this.m_itemType))
+                    return default(ItemType);
                 return (ItemType)Enum.Parse(typeof(ItemType), this.m_itemType);
             }
             set
