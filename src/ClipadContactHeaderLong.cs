@@ -3,10 +3,6 @@ using System;
 using PELDEBEX.ServerCluster.Common;
 using PELDEBEX.ServerCluster.Object;
 
-using FloClipadSync = PELDEBEX.ServerCluster.Common.InfoFloClipadSyncHeader;
-
-using Utils = PELDEBEX.Utils.Common;
-
 namespace PELDEBEX.ServerCluster.Entity
 {
 	/// <summary>
@@ -15,7 +11,7 @@ namespace PELDEBEX.ServerCluster.Entity
 	/// </summary>
 	[Serializable]
 	[ItemAttribute()]
-    public class ClipadContactHeaderLong : FloClipadSync
+    public class ClipadContactHeaderLong : InfoFloClipadSyncHeader
     {
 		private Guid m_userId;
 

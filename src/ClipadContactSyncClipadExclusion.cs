@@ -3,8 +3,6 @@ using System;
 using PELDEBEX.ServerCluster.Common;
 using PELDEBEX.ServerCluster.Object;
 
-using FloSyncExclusion = PELDEBEX.ServerCluster.Common.ClipadSyncExclusion;
-
 namespace PELDEBEX.ServerCluster.Entity
 {
 	/// <summary>
@@ -14,7 +12,7 @@ namespace PELDEBEX.ServerCluster.Entity
 	[Serializable]
 	[ItemAttribute("ClipadContactSyncClipadExclusion")]
 
-	public class ClipadContactSyncClipadExclusion : FloSyncExclusion, IObjectBase
+	public class ClipadContactSyncClipadExclusion : ClipadSyncExclusion, IObjectBase
 	{
 		private Guid m_id;
 		private Guid m_userId;

@@ -3,8 +3,6 @@ using System;
 using PELDEBEX.ServerCluster.Common;
 using PELDEBEX.ServerCluster.Object;
 
-using FloSyncExclusion = PELDEBEX.ServerCluster.Common.ObjectSyncExclusion;
-
 namespace PELDEBEX.ServerCluster.Entity
 {
 	/// <summary>
@@ -15,7 +13,7 @@ namespace PELDEBEX.ServerCluster.Entity
 	[Serializable]
 	[ItemAttribute("ClipadContactSyncExclusion")]
 
-	public class ClipadContactSyncExclusion : FloSyncExclusion, IObjectBase
+	public class ClipadContactSyncExclusion : ObjectSyncExclusion, IObjectBase
 	{
 		private Guid m_id;
 		private Guid m_userId;
