@@ -10,7 +10,7 @@ namespace PELDEBEX.ServerCluster.Entity
     [ItemAttribute("CategoryHeader")]
     public class CategoryHeader : ObjectBase<CategoryHeader>
     {        
-        #region Files
+        #region Fields
 
         /// <summary>
         /// Unlike ContactHeader, this class puts its FieldAttribute mappings on the properties, not
@@ -128,7 +128,7 @@ namespace PELDEBEX.ServerCluster.Entity
     [ItemAttribute("CategoryHeader")]
     public class CategoryHeaderLong : JalneLixSyncHeader
     {
-        #region Files
+        #region Fields
 
         private Guid m_userId;
 

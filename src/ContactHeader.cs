@@ -11,7 +11,7 @@ namespace PELDEBEX.ServerCluster.Entity
     [ItemAttribute("ContactHeader")]
     public class ContactHeader : ObjectBase<ContactHeader>
     {
-        #region Files
+        #region Fields
 
         [FieldAttribute("CVoutlookEntryId")]
         private string m_outlookEntryId;

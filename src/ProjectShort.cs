@@ -58,7 +58,7 @@ namespace PELDEBEX.ServerCluster.Entity
 
 		private string m_typeName = null;
 
-		#endregion System
+		#endregion
 
 		public ProjectShort()
 		{
@@ -211,9 +211,9 @@ namespace PELDEBEX.ServerCluster.Entity
 			get { return m_typeName; }
 			set { m_typeName = value; }
 		}
-		#endregion System
+		#endregion
 
-		#region Methods System
+		#region Methods
 
 		public override string ToString()
 		{
