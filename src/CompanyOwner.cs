@@ -107,7 +107,6 @@ namespace PELDEBEX.ServerCluster.Entity
             this._ownerId = company.OwnerId;
             this._priority = company.Priority;
             this._isPurchased = company.IsPurchased;
-            this._isDisabled = company.IsDisabled;
         }
 
         #endregion Constructors
@@ -471,9 +470,9 @@ namespace PELDEBEX.ServerCluster.Entity
                 return true;
             }
 
-            // The cast to CompanyOwner binds the overloaded == operator. Its ReferenceEquals check
-            // returns true only when other is null, so this cannot recurse back into Equals.
-            if (other == ((CompanyOwner)null))
+            // This binds the overloaded == operator. Its ReferenceEquals check returns true only
+            // when other is null, so this cannot recurse back into Equals.
+            if (other == null)
             {
                 return false;
             }
@@ -520,7 +519,7 @@ namespace PELDEBEX.ServerCluster.Entity
                 return true;
             }
 
-            if (obj == ((object)null))
+            if (obj == null)
             {
                 return false;
             }

@@ -182,10 +182,9 @@ namespace PELDEBEX.ServerCluster.Entity
         /// <value>The type.</value>
         public SyncSourceType Type
         {
-            // Enum.Parse on a numeric string gives the same result as a plain cast. It also
-            // accepts numbers that no SyncSourceType member defines. For example, m_type 0, the
-            // default, yields the member whose value is 0, or just the number 0.
-            get { return (SyncSourceType)Enum.Parse(typeof(SyncSourceType), m_type.ToString()); }
+            // A plain cast, so numbers that no SyncSourceType member defines come through as they
+            // are. For example, m_type 0, the default, yields the member whose value is 0.
+            get { return (SyncSourceType)m_type; }
             set { m_type = (int)value; }
         }
 

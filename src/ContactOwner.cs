@@ -232,7 +232,6 @@ namespace PELDEBEX.ServerCluster.Entity
             Priority = contact.Priority;
             IsPurchased = contact.IsPurchased;
             Prohibited = contact.Prohibited;
-            IsDisabled = contact.IsDisabled;
         }
         #endregion
 

@@ -63,9 +63,7 @@ namespace PELDEBEX.ServerCluster.Entity
         public override bool Equals(object obj)
         {
             bool isEqual = false;
-            bool isNotNull = obj != (UserSignature)null;
-
-            if (isNotNull)
+            if (obj != null)
             {
                 if (this.GetType() == obj.GetType())
                 {
