@@ -16,7 +16,7 @@ namespace PELDEBEX.ServerCluster.Entity {
     {
         #region Private fields
         
-        private String unverifiedPath = null;
+        private String path = null;
         
         
         private String name = null;
@@ -51,11 +51,11 @@ namespace PELDEBEX.ServerCluster.Entity {
         [Field( "Path")]
         public String Path {
             get {
-                return unverifiedPath;
+                return path;
             }
 
             set {
-                unverifiedPath = value;
+                path = value;
             }
         }
 

@@ -96,10 +96,10 @@ namespace PELDEBEX.ServerCluster.Entity
             // used here. A null list adds nothing.
             if (EmailAddresses != null)
             {
-                foreach (var id in EmailAddresses)
+                foreach (var address in EmailAddresses)
                 {
-                    if (!string.IsNullOrEmpty(id))
-                        keys.Add(id.ToLowerInvariant().Trim());
+                    if (!string.IsNullOrEmpty(address))
+                        keys.Add(address.ToLowerInvariant().Trim());
                 }
             }
 

@@ -11,8 +11,8 @@ namespace PELDEBEX.ServerCluster.Entity
         /// <summary>
         /// The given signatures are passed to the base update collection.
         /// </summary>
-        public UserSignatureBag(IList<UserSignature> signatrues)
-			: base(signatrues)
+        public UserSignatureBag(IList<UserSignature> signatures)
+			: base(signatures)
 		{
 		}
 
